@@ -41,6 +41,8 @@ public class GoogleMobileAdsImplement : MonoBehaviour
     
 	// Use this for initialization
 	void Start () {
+		InitBannerForSingleObj();
+		RequestInterstitial();
     }
 
     static void HandleNotification(string message, Dictionary<string, object> additionalData, bool isActive)
@@ -50,15 +52,17 @@ public class GoogleMobileAdsImplement : MonoBehaviour
 	
 	public void GetReward()
 	{
+		Chartboost.showRewardedVideo(CBLocation.HomeScreen);
 	}
 	public void ShowUnityAds()
 	{
 		if (PlayerPrefs.GetString("NoAds") == "true")
 			return;
+		UnityEngine.Advertisements.Advertisement.Show();
 	}
 	private void InitBannerForSingleObj()
 	{
-
+		RequestBanner();
 	}
 	public void ShowInterstitial()
 	{
@@ -67,12 +71,14 @@ public class GoogleMobileAdsImplement : MonoBehaviour
 	
 	public void ShowBanner()
 	{
+		bannerView.Show();
 	}
 	
 	public void HideBanner()
 	{
 		print("Admob- Hide Banner Ad");
 		if (bannerView != null) {
+			bannerView.Hide();
 		}
 	}
 	

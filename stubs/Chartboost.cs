@@ -6,5 +6,7 @@ namespace ChartboostSDK
 	public static class Chartboost
 	{
 		public static void showInterstitial(CBLocation location) => System.Console.WriteLine("Chartboost: interstitial shown at " + location);
+
+		public static void showRewardedVideo(CBLocation location) => System.Console.WriteLine("Chartboost: rewarded video shown at " + location);
 	}
 }

@@ -57,7 +57,13 @@ namespace GoogleMobileAds.Api
 
 	public class BannerView : Ad
 	{
-		public BannerView(string adUnitId, AdSize size, AdPosition position) : base(adUnitId) { }
+		readonly AdPosition position;
+
+		public BannerView(string adUnitId, AdSize size, AdPosition position) : base(adUnitId) => this.position = position;
+
+		public void Show() => Console.WriteLine("AdMob: banner shown at " + position);
+
+		public void Hide() => Console.WriteLine("AdMob: banner hidden");
 	}
 
 	public class InterstitialAd : Ad

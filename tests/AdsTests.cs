@@ -31,4 +31,46 @@ public class AdsTests
 	{
 		Assert.Equal("Chartboost: interstitial shown at HomeScreen\n", Run(GoogleMobileAdsImplement.Instance.ShowInterstitial));
 	}
+
+	[Fact]
+	public void StartRequestsBannerAndInterstitial()
+	{
+		Assert.Equal("AdMob: BannerView ca-app-pub-0000000000000000/0000000000 requested, color_bg 9B30FF\n"
+			+ "Admob- HandleAdLoaded event received.\n"
+			+ "AdMob: InterstitialAd ca-app-pub-0000000000000000/1111111111 requested, color_bg 9B30FF\n"
+			+ "Admob- HandleInterstitialLoaded event received.\n", started);
+	}
+
+	[Fact]
+	public void ShowBannerThenHideBanner()
+	{
+		Assert.Equal("AdMob: banner shown at Bottom\nAdmob- Hide Banner Ad\nAdMob: banner hidden\n", Run(() =>
+		{
+			GoogleMobileAdsImplement.Instance.ShowBanner();
+			GoogleMobileAdsImplement.Instance.HideBanner();
+		}));
+	}
+
+	[Fact]
+	public void ShowUnityAdsUnlessNoAdsBought()
+	{
+		Assert.Equal("Unity Ads: video shown\n", Run(GoogleMobileAdsImplement.Instance.ShowUnityAds));
+		PlayerPrefs.SetString("NoAds", "true");
+		Assert.Empty(Run(GoogleMobileAdsImplement.Instance.ShowUnityAds));
+	}
+
+	[Fact]
+	public void GetRewardShowsChartboostRewardedVideoAtHomeScreen()
+	{
+		Assert.Equal("Chartboost: rewarded video shown at HomeScreen\n", Run(GoogleMobileAdsImplement.Instance.GetReward));
+	}
+
+	[Fact]
+	public void ClosedInterstitialRequestsANewOne()
+	{
+		Assert.Equal("Admob- HandleInterstitialClosed event received\n"
+			+ "AdMob: InterstitialAd ca-app-pub-0000000000000000/1111111111 requested, color_bg 9B30FF\n"
+			+ "Admob- HandleInterstitialLoaded event received.\n",
+			Run(() => GoogleMobileAdsImplement.Instance.HandleInterstitialClosed(null, EventArgs.Empty)));
+	}
 }
