@@ -5,6 +5,8 @@ using Xunit;
 
 public class AdsTests
 {
+	const string interstitialRequested = "AdMob: InterstitialAd ca-app-pub-0000000000000000/1111111111 requested, color_bg 9B30FF\n"
+		+ "Admob- HandleInterstitialLoaded event received.\n";
 	static readonly string started;
 
 	static AdsTests() => started = Run(() => new GameObject().AddComponent<GoogleMobileAdsImplement>());
@@ -37,8 +39,7 @@ public class AdsTests
 	{
 		Assert.Equal("AdMob: BannerView ca-app-pub-0000000000000000/0000000000 requested, color_bg 9B30FF\n"
 			+ "Admob- HandleAdLoaded event received.\n"
-			+ "AdMob: InterstitialAd ca-app-pub-0000000000000000/1111111111 requested, color_bg 9B30FF\n"
-			+ "Admob- HandleInterstitialLoaded event received.\n", started);
+			+ interstitialRequested, started);
 	}
 
 	[Fact]
@@ -69,8 +70,7 @@ public class AdsTests
 	public void ClosedInterstitialRequestsANewOne()
 	{
 		Assert.Equal("Admob- HandleInterstitialClosed event received\n"
-			+ "AdMob: InterstitialAd ca-app-pub-0000000000000000/1111111111 requested, color_bg 9B30FF\n"
-			+ "Admob- HandleInterstitialLoaded event received.\n",
+			+ interstitialRequested,
 			Run(() => GoogleMobileAdsImplement.Instance.HandleInterstitialClosed(null, EventArgs.Empty)));
 	}
 }
